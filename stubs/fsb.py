@@ -41,7 +41,7 @@ def read_headers(data, what):
 
 
 def write_bank(path, samples, datas):
-    """Writes an FSB4 bank from sample headers and their data; returns the header bytes."""
+    """Writes an FSB4 bank from sample headers and their data, setting each compressed size."""
     for sample, data in zip(samples, datas):
         sample[3] = len(data)
     header = HEADER.pack(b'FSB4', len(samples), len(samples) * SAMPLE.size, sum(map(len, datas)), 0x00040000, 0)
