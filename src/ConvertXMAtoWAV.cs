@@ -57,6 +57,7 @@ namespace GH3_360
 				debugBox.AppendText("Converting " + XMAfilename2.Text + "..." + Environment.NewLine);
 
 				process.WaitForExit();
+				process.Dispose();
 
 				if (File.Exists(WAVfilename))
 				{

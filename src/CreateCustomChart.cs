@@ -57,6 +57,7 @@ namespace GH3_360
 				debugBox.AppendText("Creating " + Path.GetFileName(MIDfilename) + "..." + Environment.NewLine);
 
 				process.WaitForExit();
+				process.Dispose();
 
 				if (File.Exists(MIDfilename))
 				{

@@ -217,6 +217,11 @@ namespace GH3_360
             	
                 process.WaitForExit();
 				
+				if (process.ExitCode != 0)
+				{
+					throw new Exception("Could not decrypt " + FSBXENfilename2.Text + "!");
+				}
+				
 				File.Move(FSBXENfilename.Text, FSBXENdirectory.Text + "/" + FSBXENfilename4.Text + "_original.fsb.xen");
 			}
 			catch (Exception Error)
@@ -294,6 +299,12 @@ namespace GH3_360
 				ProgressBar.Value = 0;
 				
 				decryptingFSBXEN();
+				
+				// decryptingFSBXEN enables its button again when it fails
+				if (DecryptExtractFSBXEN.Enabled)
+				{
+					return;
+				}
 
 				ProgressBar.Value = 50;
 				
@@ -471,6 +482,11 @@ namespace GH3_360
 	                
 	                process.WaitForExit();
 	
+					if (process.ExitCode != 0 || !File.Exists(FSBXENdirectory.Text + "/" + FSBXENfilename4.Text + "_custom.fsb"))
+					{
+						throw new Exception("Could not encode the WAV Files to XMA!");
+					}
+	
 					if (DeleteCustomWAVFiles.Checked)
 					{
 						File.Delete(GuitarWAVfilename.Text);
@@ -583,6 +599,7 @@ namespace GH3_360
 			catch (Exception Error)
 			{
 				MessageBox.Show(Error.Message);
+				EncodeWAV2XMA.Enabled = true;
 			}
 		}
 		
@@ -621,7 +638,18 @@ namespace GH3_360
         			Directory.Delete(FSBXENdirectory.Text + "/.fsbcache");
 	            }
 				
+				// EncodingWAV2XMA and extractingCustomFSBXEN enable the Encode button again when they fail
+				if (EncodeWAV2XMA.Enabled)
+				{
+					return;
+				}
+				
 				extractingCustomFSBXEN();
+				
+				if (EncodeWAV2XMA.Enabled)
+				{
+					return;
+				}
 				
 				debugBox.AppendText("Done Encoding WAV Files to XMA!" + Environment.NewLine);
 				
@@ -1549,6 +1577,11 @@ namespace GH3_360
                 ProgressBar.Value = 40;
             	
                 process.WaitForExit();
+				
+				if (process.ExitCode != 0)
+				{
+					throw new Exception("Could not save Custom " + FSBXENfilename2.Text + "!");
+				}
 			}
 			catch (Exception Error)
 			{
@@ -1629,6 +1662,12 @@ namespace GH3_360
 				SavingSongLengthDATA(FSBXENdirectory.Text + "/template.dat");
 				
 				savingFSBXEN();
+				
+				// savingFSBXEN enables its button again when it fails
+				if (SaveEncryptFSBXEN.Enabled)
+				{
+					return;
+				}
 				
 				ProgressBar.Value = 50;
 				

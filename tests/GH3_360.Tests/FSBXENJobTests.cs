@@ -97,6 +97,20 @@ namespace GH3_360.Tests
 		}
 
 		[Fact]
+		public void EncodeKeepsTheWAVsAndStopsWhenTheEncoderFails()
+		{
+			File.WriteAllText(folder + "/slowride_preview.wav", "ID3 an MP3 file named .wav");
+			GetSongLength();
+
+			Assert.Equal(1, Song.ClickClosingMessages(form, "EncodeWAV2XMA_Click"));
+
+			Assert.Equal(new[] { "slowride_guitar.wav", "slowride_original.fsb.xen", "slowride_preview.wav", "slowride_rhythm.wav", "slowride_song.wav", "template.dat" }, Files());
+			Assert.DoesNotContain("Done Encoding", Song.Get<TextBox>(form, "debugBox").Text);
+			Assert.False(Enabled("SaveEncryptFSBXEN"));
+			Assert.True(Enabled("EncodeWAV2XMA"));
+		}
+
+		[Fact]
 		public void EncodeMovesTheWAVsToBackupWhenDeleteIsUnchecked()
 		{
 			Song.Get<CheckBox>(form, "DeleteCustomWAVFiles").Checked = false;
@@ -131,6 +145,19 @@ namespace GH3_360.Tests
 			}
 			Assert.Equal(data, bank.Length);
 			Assert.True(Enabled("CreateCustomChartButton"));
+		}
+
+		[Fact]
+		public void SaveEncryptKeepsTheEncodedFilesWhenTheRebuildFails()
+		{
+			Encode();
+			File.Delete(folder + "/slowride_song.xma");
+
+			Assert.Equal(1, Song.ClickClosingMessages(form, "SaveEncryptFSBXEN_Click"));
+
+			Assert.Equal(new[] { "slowride_guitar.xma", "slowride_original.fsb.xen", "slowride_preview.xma", "slowride_rhythm.xma", "template.dat" }, Files());
+			Assert.True(Enabled("SaveEncryptFSBXEN"));
+			Assert.False(Enabled("CreateCustomChartButton"));
 		}
 	}
 }

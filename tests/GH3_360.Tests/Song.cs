@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -88,6 +90,30 @@ namespace GH3_360.Tests
 		public static void Click(object form, string handler)
 		{
 			form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		// Clicks, closing each message box that the click shows, as a user's OK would; returns how many it showed.
+		public static int ClickClosingMessages(object form, string handler)
+		{
+			List<Form> shown = new List<Form>();
+			EventHandler idle = (sender, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open.Modal && !shown.Contains(open)).ToArray())
+				{
+					shown.Add(box);
+					box.Close();
+				}
+			};
+			Application.Idle += idle;
+			try
+			{
+				Click(form, handler);
+			}
+			finally
+			{
+				Application.Idle -= idle;
+			}
+			return shown.Count;
 		}
 	}
 }
