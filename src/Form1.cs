@@ -678,11 +678,7 @@ namespace GH3_360
 		{
 	        try
 	        {
-				String SongHEX = XMAFileName;
-	        	Byte[] searchKey = Encoding.ASCII.GetBytes(SongHEX);
-				String FileInput = FileInputPath;
-				
-				int X = 0;
+	        	Byte[] searchKey = Encoding.ASCII.GetBytes(XMAFileName);
 	
 				using (Stream source = new FileStream(FileInputPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 				{
@@ -709,7 +705,7 @@ namespace GH3_360
                     			SongLengthHEX.Clear();
                     			GuitarLengthOffsetDEC.Clear();
 
-								SongLengthHEX.Text = string.Format("{3:x}", X++, SongHEX, FileInput, Index + i - bufLen);
+								SongLengthHEX.Text = string.Format("{0:x}", Index + i - bufLen);
                 			}
             			}
 
@@ -746,11 +742,7 @@ namespace GH3_360
 		{
 	        try
 	        {
-				String SongHEX = XMAFileName;
-	        	Byte[] searchKey = Encoding.ASCII.GetBytes(SongHEX);
-				String FileInput = FileInputPath;
-				
-				int X = 0;
+	        	Byte[] searchKey = Encoding.ASCII.GetBytes(XMAFileName);
 	
 				using (Stream source = new FileStream(FileInputPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 				{
@@ -777,7 +769,7 @@ namespace GH3_360
                     			SongLengthHEX.Clear();
                     			RhythmLengthOffsetDEC.Clear();
 
-								SongLengthHEX.Text = string.Format("{3:x}", X++, SongHEX, FileInput, Index + i - bufLen);
+								SongLengthHEX.Text = string.Format("{0:x}", Index + i - bufLen);
                 			}
             			}
 
@@ -814,11 +806,7 @@ namespace GH3_360
 		{
 	        try
 	        {
-				String SongHEX = XMAFileName;
-	        	Byte[] searchKey = Encoding.ASCII.GetBytes(SongHEX);
-				String FileInput = FileInputPath;
-				
-				int X = 0;
+	        	Byte[] searchKey = Encoding.ASCII.GetBytes(XMAFileName);
 	
 				using (Stream source = new FileStream(FileInputPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 				{
@@ -845,7 +833,7 @@ namespace GH3_360
                     			SongLengthHEX.Clear();
                     			SongLengthOffsetDEC.Clear();
 
-								SongLengthHEX.Text = string.Format("{3:x}", X++, SongHEX, FileInput, Index + i - bufLen);
+								SongLengthHEX.Text = string.Format("{0:x}", Index + i - bufLen);
                 			}
             			}
 
