@@ -901,28 +901,28 @@ namespace GH3_360
 				FindRhythmLengthOffset(RhythmWAVfilename3.Text + ".xma", FSBXENdirectory.Text + "/template.dat");
 				FindSongLengthOffset(SongWAVfilename3.Text + ".xma", FSBXENdirectory.Text + "/template.dat");
 				
-				int SongLengthOffsetDECvalue = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath = SongLengthOffsetDECvalue + GuitarWAVfilename2.Text.Length;
+				int GuitarLengthOffsetDECvalue = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath = GuitarLengthOffsetDECvalue + GuitarWAVfilename2.Text.Length;
 				
-				GuitarLengthOffsetDEC.Text = SongLengthOffsetDECmath.ToString();
+				GuitarLengthOffsetDEC.Text = GuitarLengthOffsetDECmath.ToString();
 				
 				int RhythmLengthOffsetDECvalue = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
 				int RhythmLengthOffsetDECmath = RhythmLengthOffsetDECvalue + RhythmWAVfilename2.Text.Length;
 				
 				RhythmLengthOffsetDEC.Text = RhythmLengthOffsetDECmath.ToString();
 				
-				int SongLengthOffsetDEC2value = Convert.ToInt32(SongLengthOffsetDEC.Text);
-				int SongLengthOffsetDEC2math = SongLengthOffsetDEC2value + SongWAVfilename2.Text.Length + 2;
+				int SongLengthOffsetDECvalue = Convert.ToInt32(SongLengthOffsetDEC.Text);
+				int SongLengthOffsetDECmath = SongLengthOffsetDECvalue + SongWAVfilename2.Text.Length + 2;
 				
-				SongLengthOffsetDEC.Text = SongLengthOffsetDEC2math.ToString();
+				SongLengthOffsetDEC.Text = SongLengthOffsetDECmath.ToString();
 				
 				GuitarLengthDATA(FSBXENdirectory.Text + "/template.dat");
 				while (GuitarLengthHEX.Text.StartsWith("00"))
 				{
-					int SongLengthOffsetDEC3value0 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-					int SongLengthOffsetDEC3math0 = SongLengthOffsetDEC3value0 + 1;
+					int GuitarLengthOffsetDECvalue0 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+					int GuitarLengthOffsetDECmath0 = GuitarLengthOffsetDECvalue0 + 1;
 					
-					GuitarLengthOffsetDEC.Text = SongLengthOffsetDEC3math0.ToString();
+					GuitarLengthOffsetDEC.Text = GuitarLengthOffsetDECmath0.ToString();
 					
 					GuitarLengthHEX.Clear();
 					GuitarLengthDATA(FSBXENdirectory.Text + "/template.dat");
@@ -934,10 +934,10 @@ namespace GH3_360
 							string s = GuitarLengthHEX.Text;
 							GuitarLengthHEX.Text = s.Remove(s.Length - 2, 2);
 							
-							int SongLengthOffsetDEC3value1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-							int SongLengthOffsetDEC3math1 = SongLengthOffsetDEC3value1 - 1;
+							int GuitarLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+							int GuitarLengthOffsetDECmath1 = GuitarLengthOffsetDECvalue1 - 1;
 							
-							GuitarLengthOffsetDEC.Text = SongLengthOffsetDEC3math1.ToString();
+							GuitarLengthOffsetDEC.Text = GuitarLengthOffsetDECmath1.ToString();
 						
 							if (!GuitarLengthHEX.Text.EndsWith("00"))
 							{
@@ -953,10 +953,10 @@ namespace GH3_360
 				SongLengthDATA(FSBXENdirectory.Text + "/template.dat");
 				while (SongLengthHEXtextbox.Text.StartsWith("00"))
 				{
-					int SongLengthOffsetDEC3value0 = Convert.ToInt32(SongLengthOffsetDEC.Text);
-					int SongLengthOffsetDEC3math0 = SongLengthOffsetDEC3value0 + 1;
+					int SongLengthOffsetDECvalue0 = Convert.ToInt32(SongLengthOffsetDEC.Text);
+					int SongLengthOffsetDECmath0 = SongLengthOffsetDECvalue0 + 1;
 					
-					SongLengthOffsetDEC.Text = SongLengthOffsetDEC3math0.ToString();
+					SongLengthOffsetDEC.Text = SongLengthOffsetDECmath0.ToString();
 					
 					SongLengthHEXtextbox.Clear();
 					SongLengthDATA(FSBXENdirectory.Text + "/template.dat");
@@ -968,10 +968,10 @@ namespace GH3_360
 							string s = SongLengthHEXtextbox.Text;
 							SongLengthHEXtextbox.Text = s.Remove(s.Length - 2, 2);
 							
-							int SongLengthOffsetDEC3value1 = Convert.ToInt32(SongLengthOffsetDEC.Text);
-							int SongLengthOffsetDEC3math1 = SongLengthOffsetDEC3value1 - 1;
+							int SongLengthOffsetDECvalue1 = Convert.ToInt32(SongLengthOffsetDEC.Text);
+							int SongLengthOffsetDECmath1 = SongLengthOffsetDECvalue1 - 1;
 							
-							SongLengthOffsetDEC.Text = SongLengthOffsetDEC3math1.ToString();
+							SongLengthOffsetDEC.Text = SongLengthOffsetDECmath1.ToString();
 						
 							if (!SongLengthHEXtextbox.Text.EndsWith("00"))
 							{
@@ -985,10 +985,10 @@ namespace GH3_360
 				RhythmLengthDATA(FSBXENdirectory.Text + "/template.dat");
 				while (RhythmLengthHEXtextbox.Text.StartsWith("00"))
 				{
-					int SongLengthOffsetDEC3value0 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
-					int SongLengthOffsetDEC3math0 = SongLengthOffsetDEC3value0 + 1;
+					int RhythmLengthOffsetDECvalue0 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+					int RhythmLengthOffsetDECmath0 = RhythmLengthOffsetDECvalue0 + 1;
 					
-					RhythmLengthOffsetDEC.Text = SongLengthOffsetDEC3math0.ToString();
+					RhythmLengthOffsetDEC.Text = RhythmLengthOffsetDECmath0.ToString();
 					
 					RhythmLengthHEXtextbox.Clear();
 					RhythmLengthDATA(FSBXENdirectory.Text + "/template.dat");
@@ -1000,10 +1000,10 @@ namespace GH3_360
 							string s = RhythmLengthHEXtextbox.Text;
 							RhythmLengthHEXtextbox.Text = s.Remove(s.Length - 2, 2);
 							
-							int SongLengthOffsetDEC3value1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
-							int SongLengthOffsetDEC3math1 = SongLengthOffsetDEC3value1 - 1;
+							int RhythmLengthOffsetDECvalue1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+							int RhythmLengthOffsetDECmath1 = RhythmLengthOffsetDECvalue1 - 1;
 							
-							RhythmLengthOffsetDEC.Text = SongLengthOffsetDEC3math1.ToString();
+							RhythmLengthOffsetDEC.Text = RhythmLengthOffsetDECmath1.ToString();
 						
 							if (!RhythmLengthHEXtextbox.Text.EndsWith("00"))
 							{
@@ -1242,11 +1242,11 @@ namespace GH3_360
 		{
 	        try
 	        {
-				int SongLengthOffsetDECvalue1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+				int RhythmLengthOffsetDECvalue1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
 				
 				BinaryReader reader = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength = (int)reader.BaseStream.Length;
-				int pos = SongLengthOffsetDECvalue1;
+				int pos = RhythmLengthOffsetDECvalue1;
 				int stopPos = 1;
 				int count = 0;
 				reader.BaseStream.Seek(pos, SeekOrigin.Begin);
@@ -1259,12 +1259,12 @@ namespace GH3_360
 				}
 				reader.Close();
 				
-				int SongLengthOffsetDECvalue2 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath2 = SongLengthOffsetDECvalue2 + 1;
+				int RhythmLengthOffsetDECvalue2 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+				int RhythmLengthOffsetDECmath2 = RhythmLengthOffsetDECvalue2 + 1;
 				
 				BinaryReader reader2 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength2 = (int)reader2.BaseStream.Length;
-				int pos2 = SongLengthOffsetDECmath2;
+				int pos2 = RhythmLengthOffsetDECmath2;
 				int stopPos2 = 1;
 				int count2 = 0;
 				reader2.BaseStream.Seek(pos2, SeekOrigin.Begin);
@@ -1277,12 +1277,12 @@ namespace GH3_360
 				}
 				reader2.Close();
 				
-				int SongLengthOffsetDECvalue3 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath3 = SongLengthOffsetDECvalue3 + 2;
+				int RhythmLengthOffsetDECvalue3 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+				int RhythmLengthOffsetDECmath3 = RhythmLengthOffsetDECvalue3 + 2;
 				
 				BinaryReader reader3 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength3 = (int)reader3.BaseStream.Length;
-				int pos3 = SongLengthOffsetDECmath3;
+				int pos3 = RhythmLengthOffsetDECmath3;
 				int stopPos3 = 1;
 				int count3 = 0;
 				reader3.BaseStream.Seek(pos3, SeekOrigin.Begin);
@@ -1295,12 +1295,12 @@ namespace GH3_360
 				}
 				reader3.Close();
 				
-				int SongLengthOffsetDECvalue4 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath4 = SongLengthOffsetDECvalue4 + 3;
+				int RhythmLengthOffsetDECvalue4 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+				int RhythmLengthOffsetDECmath4 = RhythmLengthOffsetDECvalue4 + 3;
 				
 				BinaryReader reader4 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength4 = (int)reader4.BaseStream.Length;
-				int pos4 = SongLengthOffsetDECmath4;
+				int pos4 = RhythmLengthOffsetDECmath4;
 				int stopPos4 = 1;
 				int count4 = 0;
 				reader4.BaseStream.Seek(pos4, SeekOrigin.Begin);
@@ -1325,11 +1325,11 @@ namespace GH3_360
 		{
 	        try
 	        {
-				int SongLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
 				
 				BinaryReader reader = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength = (int)reader.BaseStream.Length;
-				int pos = SongLengthOffsetDECvalue1;
+				int pos = GuitarLengthOffsetDECvalue1;
 				int stopPos = 1;
 				int count = 0;
 				reader.BaseStream.Seek(pos, SeekOrigin.Begin);
@@ -1342,12 +1342,12 @@ namespace GH3_360
 				}
 				reader.Close();
 				
-				int SongLengthOffsetDECvalue2 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath2 = SongLengthOffsetDECvalue2 + 1;
+				int GuitarLengthOffsetDECvalue2 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath2 = GuitarLengthOffsetDECvalue2 + 1;
 				
 				BinaryReader reader2 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength2 = (int)reader2.BaseStream.Length;
-				int pos2 = SongLengthOffsetDECmath2;
+				int pos2 = GuitarLengthOffsetDECmath2;
 				int stopPos2 = 1;
 				int count2 = 0;
 				reader2.BaseStream.Seek(pos2, SeekOrigin.Begin);
@@ -1360,12 +1360,12 @@ namespace GH3_360
 				}
 				reader2.Close();
 				
-				int SongLengthOffsetDECvalue3 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath3 = SongLengthOffsetDECvalue3 + 2;
+				int GuitarLengthOffsetDECvalue3 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath3 = GuitarLengthOffsetDECvalue3 + 2;
 				
 				BinaryReader reader3 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength3 = (int)reader3.BaseStream.Length;
-				int pos3 = SongLengthOffsetDECmath3;
+				int pos3 = GuitarLengthOffsetDECmath3;
 				int stopPos3 = 1;
 				int count3 = 0;
 				reader3.BaseStream.Seek(pos3, SeekOrigin.Begin);
@@ -1378,12 +1378,12 @@ namespace GH3_360
 				}
 				reader3.Close();
 				
-				int SongLengthOffsetDECvalue4 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath4 = SongLengthOffsetDECvalue4 + 3;
+				int GuitarLengthOffsetDECvalue4 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath4 = GuitarLengthOffsetDECvalue4 + 3;
 				
 				BinaryReader reader4 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength4 = (int)reader4.BaseStream.Length;
-				int pos4 = SongLengthOffsetDECmath4;
+				int pos4 = GuitarLengthOffsetDECmath4;
 				int stopPos4 = 1;
 				int count4 = 0;
 				reader4.BaseStream.Seek(pos4, SeekOrigin.Begin);
@@ -1408,12 +1408,12 @@ namespace GH3_360
 		{
 	        try
 	        {
-				int SongLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
 				
 				BinaryReader reader = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength = (int)reader.BaseStream.Length;
-				int SongLengthOffsetDECmath4 = SongLengthOffsetDECvalue1 + 3;
-				int pos = SongLengthOffsetDECmath4;
+				int GuitarLengthOffsetDECmath4 = GuitarLengthOffsetDECvalue1 + 3;
+				int pos = GuitarLengthOffsetDECmath4;
 				int stopPos = 1;
 				int count = 0;
 				reader.BaseStream.Seek(pos, SeekOrigin.Begin);
@@ -1426,12 +1426,12 @@ namespace GH3_360
 				}
 				reader.Close();
 				
-				int SongLengthOffsetDECvalue2 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath3 = SongLengthOffsetDECvalue2 + 2;
+				int GuitarLengthOffsetDECvalue2 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath3 = GuitarLengthOffsetDECvalue2 + 2;
 				
 				BinaryReader reader2 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength2 = (int)reader2.BaseStream.Length;
-				int pos2 = SongLengthOffsetDECmath3;
+				int pos2 = GuitarLengthOffsetDECmath3;
 				int stopPos2 = 1;
 				int count2 = 0;
 				reader2.BaseStream.Seek(pos2, SeekOrigin.Begin);
@@ -1444,12 +1444,12 @@ namespace GH3_360
 				}
 				reader2.Close();
 				
-				int SongLengthOffsetDECvalue3 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
-				int SongLengthOffsetDECmath2 = SongLengthOffsetDECvalue3 + 1;
+				int GuitarLengthOffsetDECvalue3 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECmath2 = GuitarLengthOffsetDECvalue3 + 1;
 				
 				BinaryReader reader3 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength3 = (int)reader3.BaseStream.Length;
-				int pos3 = SongLengthOffsetDECmath2;
+				int pos3 = GuitarLengthOffsetDECmath2;
 				int stopPos3 = 1;
 				int count3 = 0;
 				reader3.BaseStream.Seek(pos3, SeekOrigin.Begin);
@@ -1462,11 +1462,11 @@ namespace GH3_360
 				}
 				reader3.Close();
 				
-				int SongLengthOffsetDECvalue4 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+				int GuitarLengthOffsetDECvalue4 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
 				
 				BinaryReader reader4 = new BinaryReader(File.Open(FileInputPath, FileMode.Open));
 				int fileLength4 = (int)reader4.BaseStream.Length;
-				int pos4 = SongLengthOffsetDECvalue4;
+				int pos4 = GuitarLengthOffsetDECvalue4;
 				int stopPos4 = 1;
 				int count4 = 0;
 				reader4.BaseStream.Seek(pos4, SeekOrigin.Begin);
@@ -1489,7 +1489,7 @@ namespace GH3_360
 		
 		public void SavingGuitarLengthDATA(String FileInputPath)
 		{
-			int SongLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
+			int GuitarLengthOffsetDECvalue1 = Convert.ToInt32(GuitarLengthOffsetDEC.Text);
 			
 			string hex = NewSongLengthHEX.Text;
 			int NumberChars = hex.Length;
@@ -1500,14 +1500,14 @@ namespace GH3_360
 			byte[] ReplaceBytes = bytes;
 			
 			BinaryWriter writer = new BinaryWriter(File.Open(FileInputPath, FileMode.Open, FileAccess.ReadWrite));
-			writer.BaseStream.Seek(SongLengthOffsetDECvalue1, SeekOrigin.Begin);
+			writer.BaseStream.Seek(GuitarLengthOffsetDECvalue1, SeekOrigin.Begin);
 			writer.Write(ReplaceBytes);
 			writer.Close();
 		}
 		
 		public void SavingRhythmLengthDATA(String FileInputPath)
 		{
-			int SongLengthOffsetDECvalue1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
+			int RhythmLengthOffsetDECvalue1 = Convert.ToInt32(RhythmLengthOffsetDEC.Text);
 			
 			string hex = NewSongLengthHEX.Text;
 			int NumberChars = hex.Length;
@@ -1518,7 +1518,7 @@ namespace GH3_360
 			byte[] ReplaceBytes = bytes;
 			
 			BinaryWriter writer = new BinaryWriter(File.Open(FileInputPath, FileMode.Open, FileAccess.ReadWrite));
-			writer.BaseStream.Seek(SongLengthOffsetDECvalue1, SeekOrigin.Begin);
+			writer.BaseStream.Seek(RhythmLengthOffsetDECvalue1, SeekOrigin.Begin);
 			writer.Write(ReplaceBytes);
 			writer.Close();
 		}
