@@ -891,11 +891,11 @@ namespace GH3_360
 					FileInfo fi = new FileInfo(GuitarWAVfilename.Text);
 					long GuitarWAVFileSize = fi.Length;
 					GuitarWAVFileSizetextBox.Text = GuitarWAVFileSize.ToString();
-					int x = Convert.ToInt32(GuitarWAVFileSizetextBox.Text);
-					int y = Convert.ToInt32(SampleRatetextBox.Text);
-					int z2 = y * 8 / 2;
-					int z = (x - 44) / z2;
-					NewSongLengthSeconds.Text = z.ToString();
+					int GuitarWAVFileSizevalue = Convert.ToInt32(GuitarWAVFileSizetextBox.Text);
+					int SampleRatevalue = Convert.ToInt32(SampleRatetextBox.Text);
+					int BytesPerSecond = SampleRatevalue * 8 / 2;
+					int NewSongLengthSecondsmath = (GuitarWAVFileSizevalue - 44) / BytesPerSecond;
+					NewSongLengthSeconds.Text = NewSongLengthSecondsmath.ToString();
 				}
 				FindGuitarLengthOffset(GuitarWAVfilename3.Text + ".xma", FSBXENdirectory.Text + "/template.dat");
 				FindRhythmLengthOffset(RhythmWAVfilename3.Text + ".xma", FSBXENdirectory.Text + "/template.dat");
@@ -1034,10 +1034,10 @@ namespace GH3_360
 		            }
 				}
 				
-				int i = Convert.ToInt32(GuitarLengthDECBack.Text);
-				int j = i / 44100;
+				int GuitarLengthDECBackvalue = Convert.ToInt32(GuitarLengthDECBack.Text);
+				int OrigSongLengthSecondsmath = GuitarLengthDECBackvalue / 44100;
 				
-				OrigSongLengthSeconds.Text = j.ToString();
+				OrigSongLengthSeconds.Text = OrigSongLengthSecondsmath.ToString();
 				if (OrigSongLengthSeconds.Text.Equals("1") && GuitarLengthHEXBack.Text.Length == 6)
 				{
 					GuitarLengthHEXBack.AppendText("00");
@@ -1050,9 +1050,9 @@ namespace GH3_360
 							GuitarLengthDECBack.Text = MyInt2.ToString();
 				        }
 					}
-					int i2 = Convert.ToInt32(GuitarLengthDECBack.Text);
-					int j2 = i2 / 44100;
-					OrigSongLengthSeconds.Text = j2.ToString();
+					int GuitarLengthDECBackvalue2 = Convert.ToInt32(GuitarLengthDECBack.Text);
+					int OrigSongLengthSecondsmath2 = GuitarLengthDECBackvalue2 / 44100;
+					OrigSongLengthSeconds.Text = OrigSongLengthSecondsmath2.ToString();
 				}
 				
 				CalculateCustomSongLength();
@@ -1072,17 +1072,14 @@ namespace GH3_360
 			{
 				NewSongLengthHEX.Clear();
 								
-				int NewSongLengthSecondsString = Convert.ToInt32(NewSongLengthSeconds.Text);
-				int SampleRatetextBoxString = Convert.ToInt32(SampleRatetextBox.Text);
+				int NewSongLengthSecondsvalue = Convert.ToInt32(NewSongLengthSeconds.Text);
+				int SampleRatevalue = Convert.ToInt32(SampleRatetextBox.Text);
 				
-				int math = NewSongLengthSecondsString * SampleRatetextBoxString;
+				int NewSongLengthDECBackmath = NewSongLengthSecondsvalue * SampleRatevalue;
 				
-				NewSongLengthDECBack.Text = math.ToString();
-				String m = NewSongLengthDECBack.Text;
-   				int num2 = int.Parse(m);
-   				String num3 = num2.ToString("x");
+				NewSongLengthDECBack.Text = NewSongLengthDECBackmath.ToString();
 				
-				NewSongLengthHEXBack.Text = num3;
+				NewSongLengthHEXBack.Text = NewSongLengthDECBackmath.ToString("x");
 				
 				NewSongLengthHEXBack.Text = NewSongLengthHEXBack.Text.ToUpper();
 				
