@@ -720,12 +720,12 @@ namespace GH3_360
 				}
 
 				{
-					string num = SongLengthHEX.Text;
+					string hex = SongLengthHEX.Text;
 					{
-			        	int MyInt;
-						if (Int32.TryParse(num, NumberStyles.HexNumber, null, out MyInt))
+			        	int dec;
+						if (Int32.TryParse(hex, NumberStyles.HexNumber, null, out dec))
 			            {
-							GuitarLengthOffsetDEC.Text = MyInt.ToString();
+							GuitarLengthOffsetDEC.Text = dec.ToString();
 			            }
 						
 						SongLengthHEX.Clear();
@@ -784,12 +784,12 @@ namespace GH3_360
 				}
 
 				{
-					string num = SongLengthHEX.Text;
+					string hex = SongLengthHEX.Text;
 					{
-			        	int MyInt;
-						if (Int32.TryParse(num, NumberStyles.HexNumber, null, out MyInt))
+			        	int dec;
+						if (Int32.TryParse(hex, NumberStyles.HexNumber, null, out dec))
 			            {
-							RhythmLengthOffsetDEC.Text = MyInt.ToString();
+							RhythmLengthOffsetDEC.Text = dec.ToString();
 			            }
 
 						SongLengthHEX.Clear();
@@ -848,12 +848,12 @@ namespace GH3_360
 				}
 
 				{
-					string num = SongLengthHEX.Text;
+					string hex = SongLengthHEX.Text;
 					{
-			        	int MyInt;
-						if (Int32.TryParse(num, NumberStyles.HexNumber, null, out MyInt))
+			        	int dec;
+						if (Int32.TryParse(hex, NumberStyles.HexNumber, null, out dec))
 			            {
-							SongLengthOffsetDEC.Text = MyInt.ToString();
+							SongLengthOffsetDEC.Text = dec.ToString();
 			            }
 
 						SongLengthHEX.Clear();
@@ -1025,12 +1025,12 @@ namespace GH3_360
 					}
 				}
 				
-				string num = GuitarLengthHEXBack.Text;
+				string hex = GuitarLengthHEXBack.Text;
 				{
-		        	int MyInt;
-					if (Int32.TryParse(num, NumberStyles.HexNumber, null, out MyInt))
+		        	int dec;
+					if (Int32.TryParse(hex, NumberStyles.HexNumber, null, out dec))
 		            {
-						GuitarLengthDECBack.Text = MyInt.ToString();
+						GuitarLengthDECBack.Text = dec.ToString();
 		            }
 				}
 				
@@ -1042,12 +1042,12 @@ namespace GH3_360
 				{
 					GuitarLengthHEXBack.AppendText("00");
 					
-					string num2 = GuitarLengthHEXBack.Text;
+					string hex2 = GuitarLengthHEXBack.Text;
 					{
-				    	int MyInt2;
-						if (Int32.TryParse(num2, NumberStyles.HexNumber, null, out MyInt2))
+				    	int dec2;
+						if (Int32.TryParse(hex2, NumberStyles.HexNumber, null, out dec2))
 				        {
-							GuitarLengthDECBack.Text = MyInt2.ToString();
+							GuitarLengthDECBack.Text = dec2.ToString();
 				        }
 					}
 					int GuitarLengthDECBackvalue2 = Convert.ToInt32(GuitarLengthDECBack.Text);
