@@ -1494,11 +1494,9 @@ namespace GH3_360
 			for (int i = 0; i < NumberChars; i += 2)
 			    bytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
 			
-			byte[] ReplaceBytes = bytes;
-			
 			BinaryWriter writer = new BinaryWriter(File.Open(FileInputPath, FileMode.Open, FileAccess.ReadWrite));
 			writer.BaseStream.Seek(GuitarLengthOffsetDECvalue1, SeekOrigin.Begin);
-			writer.Write(ReplaceBytes);
+			writer.Write(bytes);
 			writer.Close();
 		}
 		
@@ -1512,11 +1510,9 @@ namespace GH3_360
 			for (int i = 0; i < NumberChars; i += 2)
 			    bytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
 			
-			byte[] ReplaceBytes = bytes;
-			
 			BinaryWriter writer = new BinaryWriter(File.Open(FileInputPath, FileMode.Open, FileAccess.ReadWrite));
 			writer.BaseStream.Seek(RhythmLengthOffsetDECvalue1, SeekOrigin.Begin);
-			writer.Write(ReplaceBytes);
+			writer.Write(bytes);
 			writer.Close();
 		}
 		
@@ -1530,11 +1526,9 @@ namespace GH3_360
 			for (int i = 0; i < NumberChars; i += 2)
 			    bytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
 			
-			byte[] ReplaceBytes = bytes;
-			
 			BinaryWriter writer = new BinaryWriter(File.Open(FileInputPath, FileMode.Open, FileAccess.ReadWrite));
 			writer.BaseStream.Seek(SongLengthOffsetDECvalue1, SeekOrigin.Begin);
-			writer.Write(ReplaceBytes);
+			writer.Write(bytes);
 			writer.Close();
 		}
 		
